@@ -85,4 +85,32 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
         /// </summary>
         byte[] GenerateRequestDigest();
     }
+
+    /// <summary>
+    /// The security model of an Object Exchange item: the challenge data a server sends and
+    /// the response data a client answers with.
+    /// </summary>
+    public class ObjectExchangeSecurity
+    {
+        private IAuthenticateChallenge challengeData;
+        private IAuthenticateResponse responseData;
+
+        /// <summary>
+        /// Gets or sets the data of an authentication challenge.
+        /// </summary>
+        public IAuthenticateChallenge ChallengeData
+        {
+            get { return challengeData; }
+            set { challengeData = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the data of an authentication response.
+        /// </summary>
+        public IAuthenticateResponse ResponseData
+        {
+            get { return responseData; }
+            set { responseData = value; }
+        }
+    }
 }
