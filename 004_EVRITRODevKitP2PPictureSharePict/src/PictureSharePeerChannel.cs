@@ -167,6 +167,7 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
         {
             //close all channels
             _host.Close();
+            _channelFactory.Close();
         }
     }
 }

@@ -69,9 +69,6 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
             try
             {
                 _peerChannel = new PictureSharePeerChannel();
-                // The constructor has already connected, so this is a second Connect on the same
-                // object.
-                _peerChannel.Connect();
             }
             catch (InvalidOperationException ie)
             {
