@@ -76,13 +76,13 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
             }
 
             MemoryStream seed = new MemoryStream();
-            foreach (object parameter in hashingParameters ?? new object[0])
+            foreach (object parameter in hashingParameters)
             {
                 byte[] bytes = parameter as byte[];
                 if (bytes == null)
                 {
                     bytes = Encoding.UTF8.GetBytes(
-                        Convert.ToString(parameter, CultureInfo.InvariantCulture) ?? string.Empty);
+                        Convert.ToString(parameter, CultureInfo.InvariantCulture));
                 }
 
                 seed.Write(bytes, 0, bytes.Length);
