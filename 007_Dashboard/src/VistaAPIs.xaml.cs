@@ -60,7 +60,7 @@ namespace Dashboard
         /// </summary>
         void previewVB_Click(object sender, RoutedEventArgs e)
         {
-            Utility.LaunchExpress(VSVersion.VB, @"EVRITRO\EVRITRO Developer Kit 2008\Contacts\Samples\VB\DesktopSample\ContactsDesktopSample.sln");
+            Utility.LaunchExpress(VSVersion.VB, @"EVRITRO\EVRITRO Developer Kit 2008\Preview Handlers\Samples\VB\PreviewHandler.sln");
         }
 
         void previewCS_Click(object sender, RoutedEventArgs e)
