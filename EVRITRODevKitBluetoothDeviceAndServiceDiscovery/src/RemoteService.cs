@@ -91,7 +91,8 @@ namespace EVRITRO.DevKit.Bluetooth.DeviceAndServiceDiscovery
             }
             catch (SocketException ex)
             {
-                throw new ServiceConnectionException("Could not connect to service " + this.Name + ": " + ex.Message, ex);
+                // Callers that show the inner exception's message append it to this one.
+                throw new ServiceConnectionException("Could not connect to service " + this.Name + ". ", ex);
             }
         }
 
