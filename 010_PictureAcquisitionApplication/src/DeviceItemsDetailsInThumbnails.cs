@@ -118,7 +118,7 @@ namespace PictureAcquisitionApplication
                     // at (215, 245) and the checkbox at (345, 188).
                     lstPictureBox[iImage].Location = new Point(215, 10 + (iImage / 2) * 130);
                     lstLabel[iImage].Location = new Point(215, 115 + (iImage / 2) * 130);
-                    lstLabel[iImage].Size = new System.Drawing.Size(205, 13);
+                    lstLabel[iImage].Size = new System.Drawing.Size(205, 15);
                     // Each image's Tag must be non-null. Its text becomes the label, and delete
                     // and import later send that label text to the manager as the item name.
                     lstLabel[iImage].Text = image.Tag.ToString();
@@ -148,7 +148,7 @@ namespace PictureAcquisitionApplication
                     // picture is at (10, 140) and the checkbox at (140, 188).
                     lstPictureBox[iImage].Location = new Point(10, 10 + (iImage / 2) * 130);
                     lstLabel[iImage].Location = new Point(10, 115 + (iImage / 2) * 130);
-                    lstLabel[iImage].Size = new System.Drawing.Size(205, 13);
+                    lstLabel[iImage].Size = new System.Drawing.Size(205, 15);
                     lstLabel[iImage].Text = image.Tag.ToString();
 
                     ////to display checkbox

@@ -272,6 +272,7 @@ namespace PictureAcquisitionApplication
             this.rdbtnDeviceItemDetailsInThumbnail.TabStop = true;
             this.rdbtnDeviceItemDetailsInThumbnail.Text = "Device Items As &Thumbnails";
             this.rdbtnDeviceItemDetailsInThumbnail.UseVisualStyleBackColor = true;
+            this.rdbtnDeviceItemDetailsInThumbnail.CheckedChanged += new System.EventHandler(this.rdbtnDeviceItemDetailsInThumbnail_CheckedChanged);
             // 
             // FrmPictureAcquisition
             // 

@@ -14,8 +14,8 @@ namespace PictureAcquisitionApplication
         [STAThread]
         static void Main()
         {
-            // Both calls must come before any window is created. SetCompatibleTextRenderingDefault
-            // throws after that point.
+            // Both calls must run before any form is created, so they come before Run.
+            // SetCompatibleTextRenderingDefault throws after that point.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmPictureAcquisition());
