@@ -518,8 +518,9 @@ namespace PowerManagementApplication
         {
             // Disabling the group wipes the delay and message. Unchecking Set timer or switching
             // mode, which calls InitializeWindowsSecurityTab, therefore never leaves stale timer
-            // input for a later shutdown or restart.
-            if (!gbxTimerSettings.Enabled)
+            // input for a later shutdown or restart. A modal dialog (the "Are you sure?" before a
+            // timed shutdown) also disables the group under Mono, with Set timer still ticked.
+            if (!gbxTimerSettings.Enabled && !cbxSetTimer.Checked)
             {
                 tbxTimeSeconds.Text = string.Empty;
                 tbxMessage.Text = string.Empty;
@@ -757,7 +758,7 @@ namespace PowerManagementApplication
                 Cursor.Current = Cursors.WaitCursor;
 
                 cmbSubGroup.Enabled = true;
-                string activeScheme = powerManager.GetActivePowerScheme();
+                string activeScheme = cmbSchemes.Text;
 
                 if (rdoAcSettings.Checked)
                 {
