@@ -50,7 +50,7 @@ namespace FileTransferProfileApplication
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.btnRefreshFold = new System.Windows.Forms.Button();
             this.ftpManager1 = new EVRITRO.DevKit.Bluetooth.FileTransferProfile.BluetoothFTPManager();
-            this.deviceServicesManager1 = new EVRITRO.DevKit.Bluetooth.ServiceAndDeviceDiscovery.BluetoothDeviceServicesManager();
+            this.deviceServicesManager1 = new EVRITRO.DevKit.Bluetooth.DeviceAndServiceDiscovery.DeviceServicesManager();
             this.groupBox3.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -291,6 +291,6 @@ namespace FileTransferProfileApplication
 
 
         private EVRITRO.DevKit.Bluetooth.FileTransferProfile.BluetoothFTPManager ftpManager1;
-        private EVRITRO.DevKit.Bluetooth.ServiceAndDeviceDiscovery.BluetoothDeviceServicesManager deviceServicesManager1;
+        private EVRITRO.DevKit.Bluetooth.DeviceAndServiceDiscovery.DeviceServicesManager deviceServicesManager1;
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using EVRITRO.DevKit.Bluetooth.ServiceAndDeviceDiscovery;
+using EVRITRO.DevKit.Bluetooth.DeviceAndServiceDiscovery;
 using EVRITRO.DevKit.Bluetooth.FileTransferProfile;
 using System.Xml;
 using System.Net.Sockets;
