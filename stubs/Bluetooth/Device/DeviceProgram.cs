@@ -21,7 +21,10 @@ namespace StandIn.Bluetooth
         /// kept open until the client closes them.
         /// </summary>
         public static readonly Dictionary<Guid, Action<ServiceRecord, NetworkStream>> Handlers =
-            new Dictionary<Guid, Action<ServiceRecord, NetworkStream>>();
+            new Dictionary<Guid, Action<ServiceRecord, NetworkStream>>
+            {
+                { ObexFileTransferServer.ServiceClassId, ObexFileTransferServer.Serve },
+            };
 
         static int Main(string[] args)
         {
