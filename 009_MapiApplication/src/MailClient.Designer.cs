@@ -367,6 +367,8 @@ namespace MapiApplication
             if (e.KeyCode == Keys.Delete)
             {
                 DeleteMail();
+                // Handled, or the grid deletes the next selected row from view as well.
+                e.Handled = true;
             }
             if (e.KeyCode == Keys.Escape)
             {
@@ -382,7 +384,8 @@ namespace MapiApplication
         private void toolStripBtnReply_Click(object sender, EventArgs e)
         {
 
-            frmCreateNew frm = new frmCreateNew(objMapiManager, lblfrom.Text, string.Empty, "Re: " + lblSubject.Text, txtMailBody.Text);
+            // The labels show From and Subject cut to 35 characters; the tooltip fields hold them whole.
+            frmCreateNew frm = new frmCreateNew(objMapiManager, toolTipFromNames, string.Empty, "Re: " + toolTipSubjectNames, txtMailBody.Text);
             frm.Show();
 
         }
