@@ -690,7 +690,6 @@ namespace FileTransferProfileApplication
                 switch (selectedItem)
                 {
                     case "Pull Sync":
-                        isAsync = false;
                         if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                         {
                             isAsync = false;
@@ -833,8 +832,6 @@ namespace FileTransferProfileApplication
                         //Create a Folder.
                         try
                         {
-                            isAsync = false;
-
                             string fName = "";
                             if (selectedNode.Tag.ToString() == "folder")
                             {
@@ -852,6 +849,7 @@ namespace FileTransferProfileApplication
                                 {
                                     // The name is appended as typed, untrimmed, after a backslash
                                     // following the node's full path.
+                                    isAsync = false;
                                     ftpManager1.CreateFolder(selectedNode.FullPath + "\\" + fName, true);
                                     MessageBox.Show("Synchronous Create Folder Operation Completed. " + Environment.NewLine + "Created Folder: " + fName + " At location " + selectedNode.FullPath + " on remote device.", "FileTransferProfile Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
@@ -913,9 +911,9 @@ namespace FileTransferProfileApplication
                 case "Push File Sync":
                     try
                     {
-                        isAsync = false;
                         if (openFileDialog1.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(openFileDialog1.FileName))
                         {
+                            isAsync = false;
                             ftpManager1.SendFile(openFileDialog1.FileName);
                             MessageBox.Show("Synchronous Send File Operation Completed." + Environment.NewLine + "Pushed File: " + openFileDialog1.FileName, "FileTransferProfile Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -941,9 +939,9 @@ namespace FileTransferProfileApplication
                     try
                     {
 
-                        isAsync = false;
                         if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(folderBrowserDialog1.SelectedPath))
                         {
+                            isAsync = false;
                             ftpManager1.SendFolder(folderBrowserDialog1.SelectedPath);
                             MessageBox.Show("Synchronous Send Folder Operation Completed. " + Environment.NewLine + "Pushed Folder: " + folderBrowserDialog1.SelectedPath, "FileTransferProfile Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
