@@ -438,13 +438,19 @@ namespace EVRITRO.DevKit.Bluetooth.FileTransferProfile
 
         /// <summary>
         /// Runs steps that move through the remote folders, then returns to the folder that was
-        /// current before.
+        /// current before, also when a step failed.
         /// </summary>
         private void Returning(Action work)
         {
             List<string> start = new List<string>(currentFolder);
-            work();
-            Navigate(start, false);
+            try
+            {
+                work();
+            }
+            finally
+            {
+                Navigate(start, false);
+            }
         }
 
         #endregion

@@ -114,11 +114,16 @@ namespace EVRITRO.DevKit.Tests
 
                 ftp.DeleteFile("\\\\readme.txt");
                 Assert.False(File.Exists(Storage("readme.txt")));
-                ftp.DeleteFolder("\\\\Pics", true);
-                Assert.False(Directory.Exists(Storage("Pics")));
 
+                // A failed operation leaves the current folder, \Pics, as it was.
                 FTPException missing = Assert.Throws<FTPException>(() => ftp.GetFile("\\\\readme.txt"));
                 Assert.Contains("NotFound", missing.Message);
+                File.WriteAllText(Local("c.txt"), "sea");
+                ftp.SendFile(Local("c.txt"));
+                Assert.True(File.Exists(Storage(Path.Combine("Pics", "c.txt"))));
+
+                ftp.DeleteFolder("\\\\Pics", true);
+                Assert.False(Directory.Exists(Storage("Pics")));
 
                 // The asynchronous form raises its event once, with the result and the user state.
                 using (ManualResetEvent done = new ManualResetEvent(false))
@@ -135,7 +140,7 @@ namespace EVRITRO.DevKit.Tests
             }
             service.Disconnect();
             Assert.Equal(new[] { "SetCurrentDirectory", "SendFile", "GetFile", "CreateFolder", "SendFolder", "GetFolder",
-                                 "DeleteFile", "DeleteFolder", "GetFile!", "GetFile" }, events);
+                                 "DeleteFile", "GetFile!", "SendFile", "DeleteFolder", "GetFile" }, events);
         }
 
         [Fact]
