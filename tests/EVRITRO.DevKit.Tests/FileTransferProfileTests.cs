@@ -55,7 +55,7 @@ namespace EVRITRO.DevKit.Tests
             probe.Stop();
             string path = Path.Combine(this.folder, "devices.xml");
             File.WriteAllText(path, string.Format(
-                "<devices><device name='Phone' address='00:00:00:00:00:01'><service name='Files' description='files' " +
+                "<devices host='127.0.0.1'><device name='Phone' address='00:00:00:00:00:01'><service name='Files' description='files' " +
                 "class='00001106-0000-1000-8000-00805F9B34FB' port='{0}' folder='storage' /></device></devices>", port));
             Environment.SetEnvironmentVariable("STANDIN_BLUETOOTH", path);
             this.listeners = DeviceProgram.Start(path);

@@ -35,7 +35,7 @@ namespace EVRITRO.DevKit.Tests
             Directory.CreateDirectory(this.folder);
             string path = Path.Combine(this.folder, "devices.xml");
             File.WriteAllText(path,
-                "<devices><device name='Phone' address='00:00:00:00:00:01'>" +
+                "<devices host='127.0.0.1'><device name='Phone' address='00:00:00:00:00:01'>" +
                 Service("Files", "phone files", Ftp) + Service("Push", "push box", Opp) +
                 Service("", "nameless", Spp) + Service("Modem", "modem port", Spp) +
                 "</device><device name='Laptop' address='00:00:00:00:00:02'>" +

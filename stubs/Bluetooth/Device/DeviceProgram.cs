@@ -1,4 +1,4 @@
-// Stands for the remote Bluetooth devices in range: listens on 127.0.0.1 at the port of every
+// Stands for the remote Bluetooth devices in range: listens on the device file's host at the port of every
 // service in the device file (the file given as argument, else the one STANDIN_BLUETOOTH names)
 // and serves each connection until the client closes it.
 namespace StandIn.Bluetooth
@@ -48,14 +48,15 @@ namespace StandIn.Bluetooth
         public static List<TcpListener> Start(string path)
         {
             List<TcpListener> listeners = new List<TcpListener>();
+            IPAddress host = DeviceFile.LoadHost(path);
             foreach (DeviceRecord device in DeviceFile.Load(path))
             {
                 foreach (ServiceRecord service in device.Services)
                 {
-                    TcpListener listener = new TcpListener(IPAddress.Loopback, service.Port);
+                    TcpListener listener = new TcpListener(host, service.Port);
                     listener.Start();
                     listeners.Add(listener);
-                    Console.WriteLine("{0} / {1}: 127.0.0.1:{2}", device.Name, service.Name, service.Port);
+                    Console.WriteLine("{0} / {1}: {2}:{3}", device.Name, service.Name, host, service.Port);
 
                     ServiceRecord served = service;
                     Thread acceptor = new Thread(() => Accept(listener, served));

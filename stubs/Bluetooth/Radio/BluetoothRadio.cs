@@ -1,7 +1,7 @@
 // Stands for the Windows Bluetooth radio: device inquiry (BluetoothFindFirstDevice/NextDevice),
 // SDP service lookup (WSALookupServiceBegin/Next) and the RFCOMM socket connect (AF_BTH). Devices
 // and services come from the device file named by STANDIN_BLUETOOTH; an RFCOMM channel is a TCP
-// port on 127.0.0.1.
+// port on the device file's host (on this machine).
 namespace StandIn.Bluetooth
 {
     using System.Collections.Generic;
@@ -44,7 +44,7 @@ namespace StandIn.Bluetooth
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                socket.Connect(new IPEndPoint(IPAddress.Loopback, channel));
+                socket.Connect(new IPEndPoint(DeviceFile.LoadHost(DeviceFile.SettingPath()), channel));
             }
             catch
             {

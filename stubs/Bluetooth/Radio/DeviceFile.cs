@@ -1,14 +1,14 @@
 // Stands for the remote Bluetooth devices in range and the SDP records of their services: they are
 // read from the device file (XML) whose path is the setting STANDIN_BLUETOOTH.
 //
-// <devices>
+// <devices host="127.0.0.1">
 //   <device name="Phone" address="00:11:22:33:44:55">
 //     <service name="File Transfer" description="..." class="00001106-0000-1000-8000-00805F9B34FB"
 //              port="47101" folder="storage/Phone" />
 //   </device>
 // </devices>
 //
-// class is the Bluetooth service class id; port is the loopback TCP port that stands for the RFCOMM
+// host is the address on this machine where the services listen; class is the Bluetooth service class id; port is the loopback TCP port that stands for the RFCOMM
 // channel; folder (optional, file-transfer services) is the device's storage, relative to the
 // device file or absolute.
 namespace StandIn.Bluetooth
@@ -17,6 +17,7 @@ namespace StandIn.Bluetooth
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
+    using System.Net;
     using System.Xml;
 
     /// <summary>
@@ -77,10 +78,29 @@ namespace StandIn.Bluetooth
         /// <exception cref="InvalidOperationException">The setting is not set.</exception>
         public static List<DeviceRecord> Load()
         {
+            return Load(SettingPath());
+        }
+
+        /// <summary>
+        /// The path of the device file that the setting names.
+        /// </summary>
+        /// <exception cref="InvalidOperationException">The setting is not set.</exception>
+        public static string SettingPath()
+        {
             string path = Environment.GetEnvironmentVariable(Setting);
             if (string.IsNullOrEmpty(path))
                 throw new InvalidOperationException("The setting " + Setting + " does not name a device file.");
-            return Load(path);
+            return path;
+        }
+
+        /// <summary>
+        /// Reads the address on this machine where the services of the given device file listen.
+        /// </summary>
+        public static IPAddress LoadHost(string path)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(path);
+            return IPAddress.Parse(document.DocumentElement.GetAttribute("host"));
         }
 
         /// <summary>
