@@ -285,6 +285,8 @@ namespace MapiApplication
                 {
                     dgInbox.Rows.Add(mail.Id, mail.From, mail.Subject, mail.Date);
                 }
+                // Mono selects the first row before its cells are filled: show the selected mail now.
+                GetMailDetails();
 
                 dgInbox.Columns["Id"].Visible = false;
             }

@@ -1,19 +1,29 @@
 using System;
 using System.Windows.Forms;
+using EVRITRO.DevKit.Messaging;
 
 namespace MapiApplication
 {
     public partial class Main : Form
     {
         /// <summary>
-        /// The active profile's name: ProfileSettings sets it when a profile is applied, the label
-        /// at the bottom of this form shows it and the mail client logs on with it.
+        /// The active profile's name: MAPI's default profile at start, then the one ProfileSettings
+        /// applies; the label at the bottom of this form shows it and the mail client logs on with it.
         /// </summary>
         public static string profileName;
 
         public Main()
         {
             InitializeComponent();
+            try
+            {
+                profileName = new MapiManager().GetDefaultProfile();
+                lblProfileName.Text = profileName;
+            }
+            catch (MapiManagerException m)
+            {
+                MessageBox.Show(m.Message, "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace EVRITRO.DevKit.Messaging
         {
             if (session == null)
             {
-                throw new InvalidOperationException("Not logged on to a MAPI profile.");
+                throw new MapiManagerException("Not logged on to a MAPI profile.", null);
             }
         }
 
@@ -72,6 +72,14 @@ namespace EVRITRO.DevKit.Messaging
         public List<string> GetAvailableProfiles()
         {
             return Call(() => ProfileAdmin.GetProfileTable());
+        }
+
+        /// <summary>
+        /// Gets the name of the default profile, null when no profile is the default.
+        /// </summary>
+        public string GetDefaultProfile()
+        {
+            return Call(() => ProfileAdmin.GetDefaultProfile());
         }
 
         /// <summary>

@@ -51,6 +51,11 @@ namespace StandIn.Mapi
         /// </summary>
         internal static string StorePath(string profileName)
         {
+            if (profileName == "." || profileName == ".." || profileName.IndexOf('\\') >= 0
+                || profileName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                throw new MapiException("MAPI_E_INVALID_PARAMETER: the profile name '" + profileName + "' is not a plain folder name.");
+            }
             return Path.Combine(Root, profileName);
         }
 
@@ -112,6 +117,15 @@ namespace StandIn.Mapi
         public static List<string> GetProfileTable()
         {
             return ReadTable().ConvertAll(NameOf);
+        }
+
+        /// <summary>
+        /// The name of the default profile, null when the table marks none.
+        /// </summary>
+        public static string GetDefaultProfile()
+        {
+            string row = ReadTable().Find(r => r.StartsWith("*"));
+            return row == null ? null : NameOf(row);
         }
 
         public static void CreateProfile(string profileName)

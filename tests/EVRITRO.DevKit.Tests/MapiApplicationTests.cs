@@ -115,9 +115,12 @@ namespace EVRITRO.DevKit.Tests
             Assert.Throws<MapiManagerException>(() => manager.DeleteProfile("Nobody"));
             Assert.Throws<ArgumentNullException>(() => manager.CreateNewProfile(null));
             Assert.Throws<ArgumentException>(() => manager.CopyProfile("Work", ""));
+            Assert.Throws<MapiManagerException>(() => manager.CreateNewProfile(".."));
+            Assert.Throws<MapiManagerException>(() => manager.CopyProfile("Work", "a/b"));
             Assert.Equal(new[] { "Work", "Home" }, Table());
+            Assert.Equal(new[] { "Home", "Work" }, Directory.GetDirectories(store).Select(Path.GetFileName).OrderBy(n => n));
 
-            Assert.Throws<InvalidOperationException>(() => manager.GetAvailableMails());
+            Assert.Throws<MapiManagerException>(() => manager.GetAvailableMails());
             Assert.Throws<MapiManagerException>(() => manager.Logon("Nobody"));
             manager.Logon("Work");
             string folder = Path.Combine(store, "saved");
@@ -153,6 +156,37 @@ namespace EVRITRO.DevKit.Tests
                 grid.Rows[1].Selected = true;
                 Assert.Equal("bob", Get<Label>(client, "lblfrom").Text);
                 Assert.False(Get<Button>(client, "btnSave").Enabled);
+            }
+        }
+
+        [Fact]
+        public void MailClientAtStartLogsOnToTheDefaultProfile()
+        {
+            Seed();
+            File.WriteAllLines(Path.Combine(store, "profiles.txt"), new[] { "Home", "*Work" });
+            using (Main main = new Main())
+            {
+                Assert.Equal("Work", Get<Label>(main, "lblProfileName").Text);
+                Invoke(main, "btnMailClient_Click", EventArgs.Empty);
+                MailClient client = Application.OpenForms.OfType<MailClient>().Single();
+                Assert.Equal(2, Get<DataGridView>(client, "dgInbox").Rows.Count);
+                client.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RefreshShowsTheDetailsOfTheSelectedRow()
+        {
+            Seed();
+            using (MailClient client = new MailClient("Work"))
+            {
+                client.Show();
+                DataGridView grid = Get<DataGridView>(client, "dgInbox");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Invoke(client, "toolStripBtnRefresh_Click", EventArgs.Empty);
+                string selected = grid.SelectedRows.Cast<DataGridViewRow>().Single().Cells["Id"].Value.ToString();
+                Assert.Equal(selected == "001" ? "Report" : "Lunch", Get<Label>(client, "lblSubject").Text);
             }
         }
 
