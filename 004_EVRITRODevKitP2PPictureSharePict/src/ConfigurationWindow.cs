@@ -44,11 +44,19 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
         }
 
         /// <summary>
-        /// Only fields that differ are written back, and each write saves on its own. The changes
-        /// only apply once the channel is created again.
+        /// Only fields that differ are written back, and each write saves on its own; a picture
+        /// size that is not a number from 0 to 4294967295 saves nothing. The changes only apply
+        /// once the channel is created again.
         /// </summary>
         private void OnSaveSettings(object sender, RoutedEventArgs e)
         {
+            UInt32 pictureSize;
+            if (!UInt32.TryParse(textBoxPictureSize.Text, out pictureSize))
+            {
+                MessageBox.Show(this, "The picture size must be a number from 0 to 4294967295.");
+                return;
+            }
+
             //return settings that have changed to
             //wrapper
             if ( textBoxCacheFolder.Text != SettingsWrapper.CacheFolder )
@@ -63,9 +71,7 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
 
             if (textBoxPictureSize.Text != SettingsWrapper.MaxPictureSize.ToString())
             {
-                // Throws FormatException or OverflowException for text that is not a number from 0
-                // to 4294967295.
-                SettingsWrapper.MaxPictureSize = UInt32.Parse(textBoxPictureSize.Text);
+                SettingsWrapper.MaxPictureSize = pictureSize;
             }
 
             if (textBoxP2PAddress.Text != SettingsWrapper.P2PAddress)

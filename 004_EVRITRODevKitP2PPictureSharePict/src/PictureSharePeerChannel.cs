@@ -55,7 +55,7 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
             binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
             binding.ReaderQuotas.MaxBytesPerRead = Int32.MaxValue;
             binding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
-            binding.Security.Mode = SecurityMode.None;
+            binding.Security.Mode = SecurityMode.Transport;
 
             // Passing an instance needs InstanceContextMode.Single, as set on the class.
             _host = new ServiceHost(this);

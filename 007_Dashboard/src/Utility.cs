@@ -51,8 +51,12 @@ namespace Dashboard
                 if (key != null)
                 {
                     // If InstallDir is absent, ToString throws and the catch ends the launch
-                    // silently.
-                    string InstallDir = key.GetValue("InstallDir").ToString();
+                    // silently; the key is closed either way.
+                    string InstallDir;
+                    using (key)
+                    {
+                        InstallDir = key.GetValue("InstallDir").ToString();
+                    }
                     if (!String.IsNullOrEmpty(InstallDir))
                     {
                         string exe = VS_EXE;
