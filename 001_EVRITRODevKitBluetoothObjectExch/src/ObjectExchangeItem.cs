@@ -576,9 +576,9 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
         public byte[] GetByteStream()
         {
             // Start with 3 for the opcode byte and the two length bytes, then add each header's
-            // written size. The ushort sum throws through Convert.ToUInt16 in WriteHeaderToStream
-            // once one header passes 65535 bytes.
-            ushort packetSize = 0;
+            // written size. Convert.ToUInt16 throws once one header, or the whole packet, passes
+            // 65535 bytes.
+            int packetSize = 0;
 
             MemoryStream requestStream = new MemoryStream();
 
@@ -703,7 +703,7 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
                 streamWriter.Seek(1, SeekOrigin.Begin);
                 // FormatUInt16 is written as the value BinaryWriter then stores little-endian;
                 // Parse reads it back through the same helper.
-                streamWriter.Write(ObjectExchangeHelper.FormatUInt16(packetSize));
+                streamWriter.Write(ObjectExchangeHelper.FormatUInt16(Convert.ToUInt16(packetSize)));
 
                 return requestStream.ToArray();
             }
@@ -779,8 +779,9 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
                     parsed = true;
                 }
 
-                // check header type.
-                byte headerType = (byte)(code & 0xF0);
+                // check header type: the two high bits give the header's form; codes 0x10 to 0x3F
+                // keep their own value, so the version number of a connect response is the default.
+                byte headerType = (byte)(code < 0x40 ? code & 0xF0 : code & 0xC0);
                 switch (headerType)
                 {
                     case 0x00:

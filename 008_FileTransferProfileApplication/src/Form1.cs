@@ -64,6 +64,7 @@ namespace FileTransferProfileApplication
                 txtCurrentDirectory.Text = "";
                 btnRefreshFold.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
+                CloseServiceConnection();
 
                 // Any exception here ends in the message below, and the cursor is restored in the
                 // finally.
@@ -188,17 +189,26 @@ namespace FileTransferProfileApplication
                         //Setting connecter stream.
                         ftpManager1.NetworkStream = networkStream;
 
-                        //Adding event handler to the FTPManager component.
+                        //Adding event handler to the FTPManager component; each is removed first,
+                        //so a second Connect does not add it twice.
+                        ftpManager1.CreateFolderCompleted -= new BluetoothFTPManager.CreateFolderCompletedEventHandler(ftpManager1_CreateFolderCompleted);
                         ftpManager1.CreateFolderCompleted += new BluetoothFTPManager.CreateFolderCompletedEventHandler(ftpManager1_CreateFolderCompleted);
+                        ftpManager1.DeleteFileCompleted -= new BluetoothFTPManager.DeleteFileCompletedEventHandler(ftpManager1_DeleteFileCompleted);
                         ftpManager1.DeleteFileCompleted += new BluetoothFTPManager.DeleteFileCompletedEventHandler(ftpManager1_DeleteFileCompleted);
+                        ftpManager1.DeleteFolderCompleted -= new BluetoothFTPManager.DeleteFolderCompletedEventHandler(ftpManager1_DeleteFolderCompleted);
                         ftpManager1.DeleteFolderCompleted += new BluetoothFTPManager.DeleteFolderCompletedEventHandler(ftpManager1_DeleteFolderCompleted);
 
+                        ftpManager1.GetFileCompleted -= new BluetoothFTPManager.GetFileCompletedEventHandler(ftpManager1_GetFileCompleted);
                         ftpManager1.GetFileCompleted += new BluetoothFTPManager.GetFileCompletedEventHandler(ftpManager1_GetFileCompleted);
+                        ftpManager1.GetFolderCompleted -= new BluetoothFTPManager.GetFolderCompletedEventHandler(ftpManager1_GetFolderCompleted);
                         ftpManager1.GetFolderCompleted += new BluetoothFTPManager.GetFolderCompletedEventHandler(ftpManager1_GetFolderCompleted);
 
+                        ftpManager1.SendFileCompleted -= new BluetoothFTPManager.SendFileCompletedEventHandler(ftpManager1_SendFileCompleted);
                         ftpManager1.SendFileCompleted += new BluetoothFTPManager.SendFileCompletedEventHandler(ftpManager1_SendFileCompleted);
+                        ftpManager1.SendFolderCompleted -= new BluetoothFTPManager.SendFolderCompletedEventHandler(ftpManager1_SendFolderCompleted);
                         ftpManager1.SendFolderCompleted += new BluetoothFTPManager.SendFolderCompletedEventHandler(ftpManager1_SendFolderCompleted);
 
+                        ftpManager1.SetCurrentDirectoryCompleted -= new BluetoothFTPManager.SetCurrentDirectoryCompletedEventHandler(ftpManager1_SetCurrentDirectoryCompleted);
                         ftpManager1.SetCurrentDirectoryCompleted += new BluetoothFTPManager.SetCurrentDirectoryCompletedEventHandler(ftpManager1_SetCurrentDirectoryCompleted);
 
                         //Now establish a OBEX Connection with remote device.
@@ -238,6 +248,7 @@ namespace FileTransferProfileApplication
                 btnConnect.Enabled = true;
                 cmbServices.Enabled = true;
                 tvFolderHierarchy.Enabled = false;
+                CloseServiceConnection();
 
                 String error = fe.Message;
                 if (fe.InnerException != null)
@@ -252,6 +263,7 @@ namespace FileTransferProfileApplication
                 btnConnect.Enabled = true;
                 cmbServices.Enabled = true;
                 tvFolderHierarchy.Enabled = false;
+                CloseServiceConnection();
 
 
                 String error = ex.Message;
@@ -264,6 +276,19 @@ namespace FileTransferProfileApplication
             finally
             {
                 this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Closes the service connection, if one is open, so that connecting again does not leave
+        /// it open.
+        /// </summary>
+        private void CloseServiceConnection()
+        {
+            ftpManager1.NetworkStream = null;
+            if (FTPService != null)
+            {
+                FTPService.Disconnect();
             }
         }
         #endregion

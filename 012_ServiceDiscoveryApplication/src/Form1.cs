@@ -266,9 +266,12 @@ namespace ServiceDiscoveryApplication
             btnDisconnectSync.Enabled = false;
             btnDisconnectAsync.Enabled = false;
             // connectedServicesList is not cleared here. Connections made before a refresh are
-            // still found by IsServiceConnected after devices and services are rediscovered.
-            this.deviceList.Clear();
-            this.serviceList.Clear();
+            // still found by IsServiceConnected after devices and services are rediscovered. A
+            // discovery may have left either list null.
+            if (this.deviceList != null)
+                this.deviceList.Clear();
+            if (this.serviceList != null)
+                this.serviceList.Clear();
             this.lblServiceName.Text = string.Empty;
             this.lblServiceDesc.Text = string.Empty;
         }
@@ -289,8 +292,9 @@ namespace ServiceDiscoveryApplication
                 btnDisconnectSync.Enabled = false;
                 btnDisconnectAsync.Enabled = false;
                 // Picking another device invalidates the previous device's services, so they are
-                // dropped along with their list box entries.
-                this.serviceList.Clear();
+                // dropped along with their list box entries (a discovery may have left none).
+                if (this.serviceList != null)
+                    this.serviceList.Clear();
             }
         }
 

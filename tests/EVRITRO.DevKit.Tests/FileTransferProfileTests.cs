@@ -49,19 +49,26 @@ namespace EVRITRO.DevKit.Tests
             File.WriteAllText(Storage("readme.txt"), "hello");
             File.WriteAllText(Storage(Path.Combine("Pics", "a.txt")), "picture");
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            // A second file-transfer service without storage refuses the OBEX connect.
             string path = Path.Combine(this.folder, "devices.xml");
             File.WriteAllText(path, string.Format(
                 "<devices host='127.0.0.1'><device name='Phone' address='00:00:00:00:00:01'><service name='Files' description='files' " +
-                "class='00001106-0000-1000-8000-00805F9B34FB' port='{0}' folder='storage' /></device></devices>", port));
+                "class='00001106-0000-1000-8000-00805F9B34FB' port='{0}' folder='storage' /><service name='Refusing' description='no storage' " +
+                "class='00001106-0000-1000-8000-00805F9B34FB' port='{1}' /></device></devices>", FreePort(), FreePort()));
             Environment.SetEnvironmentVariable("STANDIN_BLUETOOTH", path);
             this.listeners = DeviceProgram.Start(path);
 
             DeviceServicesManager manager = new DeviceServicesManager();
             return manager.DiscoverServicesByType(manager.DiscoverAllDevices()[0], ServiceType.OBEXFileTransfer)[0];
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         private static string[] Names(XmlDocument listing, string element)
@@ -155,15 +162,50 @@ namespace EVRITRO.DevKit.Tests
                 devices.Text = "Phone";
                 Call(form, "cmbServices_Enter", EventArgs.Empty);
                 ComboBox services = Field<ComboBox>(form, "cmbServices");
-                Assert.Equal(new[] { "Files" }, services.Items.Cast<string>());
+                Assert.Equal(new[] { "Files", "Refusing" }, services.Items.Cast<string>());
+
+                // A refused OBEX connect closes the service connection again.
+                services.Text = "Refusing";
+                AnswerMessageBoxes(() => Call(form, "btnConnect_Click", EventArgs.Empty));
+                NetworkStream refused = Field<NetworkStream>(form, "networkStream");
+                Assert.Throws<ObjectDisposedException>(() => refused.Write(new byte[] { 1 }, 0, 1));
+
+                // Discover closes the open connection; connecting again adds each handler once.
                 services.Text = "Files";
                 Call(form, "btnConnect_Click", EventArgs.Empty);
+                NetworkStream first = Field<NetworkStream>(form, "networkStream");
+                Call(form, "btnDiscover_Click", EventArgs.Empty);
+                Assert.Throws<ObjectDisposedException>(() => first.Write(new byte[] { 1 }, 0, 1));
+                devices.Text = "Phone";
+                Call(form, "cmbServices_Enter", EventArgs.Empty);
+                services.Text = "Files";
+                Call(form, "btnConnect_Click", EventArgs.Empty);
+                BluetoothFTPManager ftp = Field<BluetoothFTPManager>(form, "ftpManager1");
+                Assert.Single(((Delegate)typeof(BluetoothFTPManager).GetField("GetFileCompleted", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(ftp)).GetInvocationList());
 
                 TreeNode root = Field<TreeView>(form, "tvFolderHierarchy").Nodes[0];
                 Call(form, "tvFolderHierarchy_NodeMouseClick", new TreeNodeMouseClickEventArgs(root, MouseButtons.Left, 1, 0, 0));
                 Assert.Equal(new[] { "readme.txt", "Pics" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("\\", Field<TextBox>(form, "txtCurrentDirectory").Text);
                 Call(form, "btnExit_Click", EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Closes each message box that opens while the action runs, as a user pressing OK would.
+        /// </summary>
+        private static void AnswerMessageBoxes(Action action)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        box.Close();
+                };
+                timer.Start();
+                action();
             }
         }
 

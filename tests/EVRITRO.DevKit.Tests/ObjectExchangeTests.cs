@@ -42,6 +42,12 @@ namespace EVRITRO.DevKit.Tests
                 Assert.Equal(4, parsed.GetHeaderTypes().Length);
                 Assert.Equal(bytes, parsed.GetByteStream());
             }
+
+            // Headers of unknown codes are skipped by their form: byte sequence, one byte, four bytes.
+            ObjectExchangeItem unknown = new ObjectExchangeItem(new byte[]
+                { 0xA0, 0x00, 0x12, 0x5F, 0x00, 0x04, 0xAA, 0x9F, 0x01, 0xDF, 1, 2, 3, 4, 0x49, 0x00, 0x04, 0x07 });
+            Assert.Equal(new[] { ObjectExchangeHeaderType.EndOfBody }, unknown.GetHeaderTypes());
+            Assert.Equal(new byte[] { 0x07 }, unknown.GetHeader(ObjectExchangeHeaderType.EndOfBody));
         }
 
         [Fact]
