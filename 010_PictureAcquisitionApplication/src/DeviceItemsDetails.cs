@@ -140,15 +140,17 @@ namespace PictureAcquisitionApplication
                     // folder is chosen.
                     aquisitionItemList.Add(itemName);
                 }
-                FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-                folderBrowserDialog.Description = "Choose folder to import selected files";
-                folderBrowserDialog.ShowNewFolderButton = true;
-                // Cancelling the folder dialog skips the import without any message.
-                if (DialogResult.OK == folderBrowserDialog.ShowDialog())
+                using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
                 {
-                    // A trailing separator is added to the chosen folder, e.g. C:\Pictures becomes
-                    // C:\Pictures\.
-                    pictureAquisitionManager.AcquireItems(deviceIdNew, aquisitionItemList, folderBrowserDialog.SelectedPath + @"\");
+                    folderBrowserDialog.Description = "Choose folder to import selected files";
+                    folderBrowserDialog.ShowNewFolderButton = true;
+                    // Cancelling the folder dialog skips the import without any message.
+                    if (DialogResult.OK == folderBrowserDialog.ShowDialog())
+                    {
+                        // A trailing separator is added to the chosen folder, e.g. C:\Pictures becomes
+                        // C:\Pictures\.
+                        pictureAquisitionManager.AcquireItems(deviceIdNew, aquisitionItemList, folderBrowserDialog.SelectedPath + @"\");
+                    }
                 }
             }
             catch (ArgumentNullException ae)

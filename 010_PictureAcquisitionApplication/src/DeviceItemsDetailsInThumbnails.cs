@@ -177,6 +177,8 @@ namespace PictureAcquisitionApplication
                 //To display one thumbnail panle horiztntally
                 if (iImage % 2 != 0)
                 {
+                    ((System.ComponentModel.ISupportInitialize)(lstPictureBox[iImage])).BeginInit();
+
                     // Positions depend only on the current index, so survivors move up to fill the
                     // gaps left by deleted items. Example: with three items and item 0 deleted,
                     // old item 2 becomes index 1 and moves from (10, 140) to (215, 10).
@@ -239,22 +241,28 @@ namespace PictureAcquisitionApplication
 
                 //Set the cursor as wait cursor
                 Cursor.Current = Cursors.WaitCursor;
-                // The panel is changed only after every DeleteItem call has returned. An exception
-                // part way through skips the list update, and all thumbnails stay shown. With
+                // The panel is changed once the DeleteItem calls have returned or one has thrown;
+                // the items from a failed one on stay shown and ticked, in their order. With
                 // nothing ticked, no item is deleted and the layout is rebuilt unchanged.
-                for (selectedValues = 0; selectedValues < lstValues.Count; selectedValues++)
+                try
                 {
-                    //Delete the device items.
-                    string photoName = lstLabel[lstValues[selectedValues]].Text;
-                    pictureAquisitionManager.DeleteItem(photoName, deviceIdNew);
-
-
+                    for (selectedValues = 0; selectedValues < lstValues.Count; selectedValues++)
+                    {
+                        //Delete the device items.
+                        string photoName = lstLabel[lstValues[selectedValues]].Text;
+                        pictureAquisitionManager.DeleteItem(photoName, deviceIdNew);
+                    }
                 }
+                finally
+                {
+                    lstValuesRemaining.AddRange(lstValues.GetRange(selectedValues, lstValues.Count - selectedValues));
+                    lstValuesRemaining.Sort();
 
-                //Remove selected device items
-                DeletePictureDataFromListBoxex(lstValuesRemaining);
-                // This must follow the list swap so that it lays out only the surviving controls.
-                RenderingThumbNailsFromPictureBox();
+                    //Remove selected device items
+                    DeletePictureDataFromListBoxex(lstValuesRemaining);
+                    // This must follow the list swap so that it lays out only the surviving controls.
+                    RenderingThumbNailsFromPictureBox();
+                }
 
                 //Set Cursor as default cursor.
                 Cursor.Current = Cursors.Default;
@@ -306,6 +314,14 @@ namespace PictureAcquisitionApplication
                 pnlDeviceItemInThumbNails.Controls.Remove(lstPictureBox[i]);
                 pnlDeviceItemInThumbNails.Controls.Remove(lstLabel[i]);
                 pnlDeviceItemInThumbNails.Controls.Remove(lstCheckBox[i]);
+                // The controls of deleted items, and their pictures, are released.
+                if (!remainingPhotos.Contains(i))
+                {
+                    lstPictureBox[i].Image.Dispose();
+                    lstPictureBox[i].Dispose();
+                    lstLabel[i].Dispose();
+                    lstCheckBox[i].Dispose();
+                }
             }
 
             // From here on, the three lists hold only the survivors, still parallel and in their
@@ -343,20 +359,22 @@ namespace PictureAcquisitionApplication
                     lstString.Add(lstLabel[lstValues[selectedValues]].Text);
                 }
                 
-                FolderBrowserDialog folderbrowseDialog = new FolderBrowserDialog();
-                folderbrowseDialog.Description = "Choose folder to import selected files";
-                folderbrowseDialog.ShowNewFolderButton = true;
-                // Cancelling the dialog imports nothing. On OK, the folder passed to AcquireItems
-                // always ends with a backslash.
-                if (DialogResult.OK == folderbrowseDialog.ShowDialog())
+                using (FolderBrowserDialog folderbrowseDialog = new FolderBrowserDialog())
                 {
-                    //Set the cursor as wait cursor
-                    Cursor.Current = Cursors.WaitCursor;
-                    //To acquire and save the items.
-                    pictureAquisitionManager.AcquireItems(deviceIdNew,lstString, folderbrowseDialog.SelectedPath+"\\");
+                    folderbrowseDialog.Description = "Choose folder to import selected files";
+                    folderbrowseDialog.ShowNewFolderButton = true;
+                    // Cancelling the dialog imports nothing. On OK, the folder passed to AcquireItems
+                    // always ends with a backslash.
+                    if (DialogResult.OK == folderbrowseDialog.ShowDialog())
+                    {
+                        //Set the cursor as wait cursor
+                        Cursor.Current = Cursors.WaitCursor;
+                        //To acquire and save the items.
+                        pictureAquisitionManager.AcquireItems(deviceIdNew,lstString, folderbrowseDialog.SelectedPath+"\\");
                     
-                    //Set Cursor as default cursor.
-                    Cursor.Current = Cursors.Default;
+                        //Set Cursor as default cursor.
+                        Cursor.Current = Cursors.Default;
+                    }
                 }
 
             }

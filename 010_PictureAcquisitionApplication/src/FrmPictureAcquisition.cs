@@ -300,7 +300,10 @@ namespace PictureAcquisitionApplication
                     {
                         deviceInfo = pictureAcquisitionManager.GetSelectedDevice();
 
-                        new DeviceDetails(deviceInfo).ShowDialog();
+                        using (DeviceDetails form = new DeviceDetails(deviceInfo))
+                        {
+                            form.ShowDialog();
+                        }
                     }
                 }
                     // Handle exceptions
@@ -340,7 +343,10 @@ namespace PictureAcquisitionApplication
                     {
                        deviceInfo= pictureAcquisitionManager.GetSelectedDevice();
 
-                        new DeviceItemsDetails(pictureAcquisitionManager, deviceInfo.Id.ToString()).ShowDialog();
+                        using (DeviceItemsDetails form = new DeviceItemsDetails(pictureAcquisitionManager, deviceInfo.Id.ToString()))
+                        {
+                            form.ShowDialog();
+                        }
                     }
                 }
                     // Handle exceptions
@@ -379,7 +385,10 @@ namespace PictureAcquisitionApplication
                     {
                         deviceInfo = pictureAcquisitionManager.GetSelectedDevice();
 
-                        new DeviceItemsDetailsInThumbnails(pictureAcquisitionManager, deviceInfo.Id.ToString()).ShowDialog();
+                        using (DeviceItemsDetailsInThumbnails form = new DeviceItemsDetailsInThumbnails(pictureAcquisitionManager, deviceInfo.Id.ToString()))
+                        {
+                            form.ShowDialog();
+                        }
                     }
                 }
                     // Handle exceptions

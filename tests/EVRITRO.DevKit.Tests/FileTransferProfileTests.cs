@@ -166,7 +166,7 @@ namespace EVRITRO.DevKit.Tests
 
                 // A refused OBEX connect closes the service connection again.
                 services.Text = "Refusing";
-                AnswerMessageBoxes(() => Call(form, "btnConnect_Click", EventArgs.Empty));
+                MessageBoxes.Answer(() => Call(form, "btnConnect_Click", EventArgs.Empty));
                 NetworkStream refused = Field<NetworkStream>(form, "networkStream");
                 Assert.Throws<ObjectDisposedException>(() => refused.Write(new byte[] { 1 }, 0, 1));
 
@@ -189,23 +189,6 @@ namespace EVRITRO.DevKit.Tests
                 Assert.Equal(new[] { "readme.txt", "Pics" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("\\", Field<TextBox>(form, "txtCurrentDirectory").Text);
                 Call(form, "btnExit_Click", EventArgs.Empty);
-            }
-        }
-
-        /// <summary>
-        /// Closes each message box that opens while the action runs, as a user pressing OK would.
-        /// </summary>
-        private static void AnswerMessageBoxes(Action action)
-        {
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        box.Close();
-                };
-                timer.Start();
-                action();
             }
         }
 

@@ -112,6 +112,27 @@ namespace EVRITRO.DevKit.Tests
         }
 
         [Fact]
+        public void ThumbnailsDeleteDropsTheDeletedItemsAlsoWhenALaterOneFails()
+        {
+            Picture(Device("WPD", "Phone"), "green.png");
+            using (DeviceItemsDetailsInThumbnails form = new DeviceItemsDetailsInThumbnails(manager, "Phone"))
+            {
+                form.Show();
+                List<CheckBox> ticks = Field<List<CheckBox>>(form, "lstCheckBox");
+                ticks.ForEach(box => box.Checked = true);
+                ticks[0].Checked = false;
+                File.Delete(Path.Combine(Device("WPD", "Phone"), "red.png"));
+                MessageBoxes.Answer(() => typeof(DeviceItemsDetailsInThumbnails).GetMethod("btnDeleteDeviceItemsInThumbnails_Click",
+                    BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+                // green.png is deleted, red.png fails: it stays shown and ticked after blue.png.
+                Assert.Equal(new[] { "blue.png", "red.png" }, Field<List<Label>>(form, "lstLabel").Select(l => l.Text).ToArray());
+                Assert.Equal(new[] { false, true }, Field<List<CheckBox>>(form, "lstCheckBox").Select(c => c.Checked).ToArray());
+                Assert.Equal(new[] { "blue.png" }, Directory.GetFiles(Device("WPD", "Phone")).Select(Path.GetFileName).ToArray());
+            }
+        }
+
+        [Fact]
         public void DeviceFilterOffersOnlyDevicesOfTheCheckedKinds()
         {
             List<string> offered = null;
