@@ -517,6 +517,7 @@ namespace MapiApplication
                     MessageBox.Show(ax.Message, "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            Dlg.Dispose();
         }
         #endregion
 

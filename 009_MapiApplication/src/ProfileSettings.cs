@@ -190,9 +190,6 @@ namespace MapiApplication
                     // default choice to the first profile and re-enables Apply.
                     RenderAllProfilesIntoListBox(); // update list box
                     RenderAllProfilesIntoComboBox(); // update combobox
-                    // Disposed on both paths because a form shown with ShowDialog is only hidden,
-                    // not disposed, when it closes.
-                    addProfile.Dispose();  // dispose dialog form
                 }
                 catch (MapiManagerException mapiManagerException)
                 {
@@ -209,6 +206,12 @@ namespace MapiApplication
                 catch (Exception exception)
                 {
                     MessageBox.Show(exception.Message, "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    // Disposed on every path because a form shown with ShowDialog is only hidden,
+                    // not disposed, when it closes.
+                    addProfile.Dispose();  // dispose dialog form
                 }
             }
             else
@@ -248,7 +251,6 @@ namespace MapiApplication
                         mapiManager.CopyProfile(lbxAvailableProfiles.SelectedItem.ToString(), copyProfile.TbxBoxValue.ToString()); // call copy method
                         RenderAllProfilesIntoListBox(); // update listbox 
                         RenderAllProfilesIntoComboBox(); // update combox
-                        copyProfile.Dispose();  // dispose dialog form
                     }
                     catch (MapiManagerException mapiManagerException)
                     {
@@ -265,6 +267,10 @@ namespace MapiApplication
                     catch (Exception exception)
                     {
                         MessageBox.Show(exception.Message, "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        copyProfile.Dispose();  // dispose dialog form
                     }
                 }
                 else if (dResult == DialogResult.Cancel)
@@ -307,6 +313,13 @@ namespace MapiApplication
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
+            // Checked here as in copy and rename, because the button stays enabled without a
+            // selection.
+            if (lbxAvailableProfiles.SelectedItem == null)
+            {
+                MessageBox.Show("Please select a profile to remove.", "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             try
             {
                 // Deletes immediately without confirmation; both lists are then reloaded through
@@ -412,8 +425,6 @@ namespace MapiApplication
                         mapiManager.RenameProfile(lbxAvailableProfiles.SelectedItem.ToString(), renameProfile.TbxBoxValue.ToString()); // rename profile method is called with 2 parameters
                         RenderAllProfilesIntoListBox(); // update listbox
                         RenderAllProfilesIntoComboBox(); // update combobox
-
-                        renameProfile.Dispose();    // deispose the dialog form.
                     }
                     catch (MapiManagerException mapiManagerException)
                     {
@@ -430,6 +441,10 @@ namespace MapiApplication
                     catch (Exception exception)
                     {
                         MessageBox.Show(exception.Message, "MAPI Management", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        renameProfile.Dispose();    // deispose the dialog form.
                     }
                 }
                 else if (dResult == DialogResult.Cancel)  // dispose dialog form if canceled.

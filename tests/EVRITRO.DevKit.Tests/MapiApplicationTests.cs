@@ -76,6 +76,12 @@ namespace EVRITRO.DevKit.Tests
                 ComboBox combo = Get<ComboBox>(form, "cmbxGetAllProfiles");
                 Assert.Equal(new object[] { "Work", "Home" }, list.Items.Cast<object>());
 
+                // Without a selection, Remove asks for one and removes nothing.
+                list.SelectedItem = null;
+                Assert.Equal(new[] { "Please select a profile to remove." },
+                    MessageBoxes.Answer(() => Invoke(form, "btnRemove_Click", EventArgs.Empty)));
+                Assert.Equal(new[] { "Work", "Home" }, Table());
+
                 list.SelectedItem = "Work";
                 Invoke(form, "btnRemove_Click", EventArgs.Empty);
                 Assert.Equal(new[] { "Home" }, Table());

@@ -1,7 +1,9 @@
 namespace EVRITRO.DevKit.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
 
     /// <summary>
@@ -9,18 +11,25 @@ namespace EVRITRO.DevKit.Tests
     /// </summary>
     internal static class MessageBoxes
     {
-        public static void Answer(Action action)
+        /// <returns>The texts of the boxes (Mono keeps a box's text in its msgbox_text field).</returns>
+        public static List<string> Answer(Action action)
         {
+            List<string> texts = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text == null ? box.Text : (string)text.GetValue(box));
                         box.Close();
+                    }
                 };
                 timer.Start();
                 action();
             }
+            return texts;
         }
     }
 }
