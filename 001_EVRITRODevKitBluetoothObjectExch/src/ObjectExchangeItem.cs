@@ -779,8 +779,9 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
                     parsed = true;
                 }
 
-                // check header type: the two high bits give the header's form; codes 0x10 to 0x3F
-                // keep their own value, so the version number of a connect response is the default.
+                // check header type: the two high bits give the header's form. Codes 0x10 to 0x3F
+                // keep their own value and reach the default case, which reads the version number
+                // that opens a connect response.
                 byte headerType = (byte)(code < 0x40 ? code & 0xF0 : code & 0xC0);
                 switch (headerType)
                 {
