@@ -18,7 +18,7 @@ namespace EVRITRO.DevKit.RSS.ScreenSaverWPF
             // stays open; a failed parse leaves result at 0.
             if (result <= 0 || !parseRes)
             {
-                MessageBox.Show(ResourcesWrapper.ValueGreaterThanZeroText2, ResourcesWrapper.InvalidInputText, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                MessageBox.Show(ResourcesWrapper.ValueGreaterThanZeroText, ResourcesWrapper.InvalidInputText, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
             }
             SettingsWrapper.FadePauseInterval = result;

@@ -10,7 +10,7 @@ namespace EVRITRO.DevKit.RSS.ScreenSaverWPF
         /// <summary>
         /// Message shown when the pause interval is not a number greater than zero.
         /// </summary>
-        public static String ValueGreaterThanZeroText2
+        public static String ValueGreaterThanZeroText
         {
             get { return "Please enter a number greater than zero."; }
         }
