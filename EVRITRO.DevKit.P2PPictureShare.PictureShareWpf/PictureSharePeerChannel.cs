@@ -102,8 +102,6 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
                 // the catch below skips such files quietly.
                 using (Image pic = new Bitmap(fileName))
                 {
-                    UInt32 maxSize = SettingsWrapper.MaxPictureSize;
-
                     //resize picture to match MaxPictureSize ratio
                     Image reduced = ShrinkImage(pic);
 
