@@ -47,9 +47,8 @@ namespace EVRITRO.DevKit.P2PPictureShare.PictureShareWpf
             //use machine local peer name resolution service
             binding.Resolver.Mode = System.ServiceModel.PeerResolvers.PeerResolverMode.Pnrp;
             binding.Security.Transport.CredentialType = System.ServiceModel.PeerTransportCredentialType.Password;
-            // Largest message accepted: 0xf4240 is 1,000,000 bytes, so a shrunk JPEG must stay
-            // under that.
-            binding.MaxReceivedMessageSize = 0xf4240L;
+            // Largest message accepted, in bytes; a shrunk JPEG must stay under that.
+            binding.MaxReceivedMessageSize = 1000000;
             binding.ReaderQuotas.MaxDepth = Int32.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
             binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
