@@ -20,8 +20,8 @@ namespace Dashboard {
         }
 
         private void downloadLink_Click(object sender, RoutedEventArgs e) {
-            // Unlike every other page, this one opens a web address through LaunchURL instead of a
-            // path under the kit folder.
+            // Like the Home page's links, this one opens a web address through LaunchURL instead of
+            // a path under the kit folder.
             Utility.LaunchURL("http://go.microsoft.com/fwlink/?LinkID=91179&clcid=0X409");
         }
     }
