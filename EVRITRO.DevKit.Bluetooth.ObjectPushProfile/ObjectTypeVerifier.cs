@@ -26,7 +26,7 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectPushProfile
         /// </summary>
         /// <param name="dataReceived">Data previously received from a server.</param>
         /// <param name="typeExpected">Expected object type.</param>
-        /// <exception cref="ObjectTypeException">If object type does not match the expected.</exception>
+        /// <exception cref="OPPTypeMismatchException">If object type does not match the expected.</exception>
         /// <exception cref="FormatException">If data provided not match the correct format of the object type.</exception>
         public abstract void VerifyType(byte[] dataReceived, string typeExpected);
 
