@@ -363,7 +363,7 @@ namespace PowerManagementApplication
             // default 0 to 100 range would throw.
             if (batteryStatus.BatteryPresent)
             {
-                progressBarBatteryLife.Value = (int)(batteryStatus.BatteryLifePercent);
+                progressBarBatteryLife.Value = batteryStatus.BatteryLifePercent;
                 lblBatteryLifePercentage.Text = batteryStatus.BatteryLifePercent.ToString() + "%";
             }
 
@@ -890,7 +890,7 @@ namespace PowerManagementApplication
         /// </summary>
         private void ClearPowerSettingTextBoxes()
         {
-            tbxSelectedScheme.Text = string.Empty; ;
+            tbxSelectedScheme.Text = string.Empty;
             tbxSelectedSubGroup.Text = string.Empty;
             tbxSelectedSetting.Text = string.Empty;
             tbxSettingValue.Text = string.Empty;
