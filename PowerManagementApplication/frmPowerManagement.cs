@@ -758,15 +758,15 @@ namespace PowerManagementApplication
                 Cursor.Current = Cursors.WaitCursor;
 
                 cmbSubGroup.Enabled = true;
-                string activeScheme = cmbSchemes.Text;
+                string selectedScheme = cmbSchemes.Text;
 
                 if (rdoAcSettings.Checked)
                 {
-                    schemeValue = powerManager.ReadPowerSchemeACValue(activeScheme);
+                    schemeValue = powerManager.ReadPowerSchemeACValue(selectedScheme);
                 }
                 else
                 {
-                    schemeValue = powerManager.ReadPowerSchemeDCValue(activeScheme);
+                    schemeValue = powerManager.ReadPowerSchemeDCValue(selectedScheme);
 
                 }
 
