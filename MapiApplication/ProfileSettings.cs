@@ -20,7 +20,7 @@ namespace MapiApplication
         {
             InitializeComponent();
             // Fills controls created by InitializeComponent, so it must run after it.
-            InitializePowerSettingsForm();
+            InitializeProfileSettingsForm();
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace MapiApplication
         /// is there is no one profile available then button state are false 
         /// eles will be enable
         /// </summary>
-        private void InitializePowerSettingsForm()
+        private void InitializeProfileSettingsForm()
         {
 
             RenderAllProfilesIntoListBox();
