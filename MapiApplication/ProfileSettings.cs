@@ -248,7 +248,7 @@ namespace MapiApplication
                         // The source name is read from the list box again after the modal dialog
                         // closes; the list is not touched while the dialog is open, so it is still
                         // the profile passed to CopyProfile.
-                        mapiManager.CopyProfile(lbxAvailableProfiles.SelectedItem.ToString(), copyProfile.TbxBoxValue.ToString()); // call copy method
+                        mapiManager.CopyProfile(lbxAvailableProfiles.SelectedItem.ToString(), copyProfile.TbxBoxValue); // call copy method
                         RenderAllProfilesIntoListBox(); // update listbox 
                         RenderAllProfilesIntoComboBox(); // update combox
                     }
@@ -422,7 +422,7 @@ namespace MapiApplication
                     {
                         // As in copy, the old name is read from the list box after the modal
                         // dialog closes, so it is still the name passed to RenameProfile.
-                        mapiManager.RenameProfile(lbxAvailableProfiles.SelectedItem.ToString(), renameProfile.TbxBoxValue.ToString()); // rename profile method is called with 2 parameters
+                        mapiManager.RenameProfile(lbxAvailableProfiles.SelectedItem.ToString(), renameProfile.TbxBoxValue); // rename profile method is called with 2 parameters
                         RenderAllProfilesIntoListBox(); // update listbox
                         RenderAllProfilesIntoComboBox(); // update combobox
                     }
