@@ -27,9 +27,9 @@ namespace MapiApplication
         /// </summary>
         ToolTip tp = new ToolTip();
         /// <summary>
-        /// For storing email from-names .
+        /// For storing the names mails were sent to.
         /// </summary>
-        List<string> credentialList = new List<string>();
+        List<string> recipientList = new List<string>();
 
         /// <summary>
         /// Default Constructor
@@ -335,7 +335,7 @@ namespace MapiApplication
         /// <param name="e"></param>
         private void toolStripCreateNew_Click(object sender, EventArgs e)
         {
-            frmCreateNew frm = new frmCreateNew(objMapiManager, ref credentialList);
+            frmCreateNew frm = new frmCreateNew(objMapiManager, ref recipientList);
             frm.Show();
         }
 

@@ -17,19 +17,19 @@ namespace MapiApplication
         /// The mail client's list of names sent to (null for a reply): offered in the To box, and
         /// each To name of a sent mail is added to it.
         /// </summary>
-        List<string> credentialList;
+        List<string> recipientList;
 
         /// <summary>
         /// Builds the form for a new mail.
         /// </summary>
         /// <param name="mapiManager">the mail client's MapiManager</param>
-        /// <param name="credentialList">the mail client's names sent to</param>
-        public frmCreateNew(MapiManager mapiManager, ref List<string> credentialList)
+        /// <param name="recipientList">the mail client's names sent to</param>
+        public frmCreateNew(MapiManager mapiManager, ref List<string> recipientList)
         {
             InitializeComponent();
             objMapiManager = mapiManager;
-            this.credentialList = credentialList;
-            foreach (string name in credentialList)
+            this.recipientList = recipientList;
+            foreach (string name in recipientList)
             {
                 cmbTo.Items.Add(name);
             }
@@ -76,13 +76,13 @@ namespace MapiApplication
             {
                 List<string> toList = GetList(cmbTo.Text);
                 objMapiManager.SendMail(toList, GetList(txtCc.Text), txtSubject.Text, txtBody.Text);
-                if (credentialList != null)
+                if (recipientList != null)
                 {
                     foreach (string name in toList)
                     {
-                        if (!credentialList.Contains(name))
+                        if (!recipientList.Contains(name))
                         {
-                            credentialList.Add(name);
+                            recipientList.Add(name);
                         }
                     }
                 }

@@ -245,8 +245,8 @@ namespace EVRITRO.DevKit.Tests
             Seed();
             MapiManager manager = new MapiManager();
             manager.Logon("Work");
-            List<string> credentialList = new List<string>();
-            using (frmCreateNew form = new frmCreateNew(manager, ref credentialList))
+            List<string> recipientList = new List<string>();
+            using (frmCreateNew form = new frmCreateNew(manager, ref recipientList))
             {
                 Get<ComboBox>(form, "cmbTo").Text = "dave; erin";
                 Get<TextBox>(form, "txtCc").Text = "frank";
@@ -257,8 +257,8 @@ namespace EVRITRO.DevKit.Tests
             string sent = SentMessage();
             Assert.Contains("\nTo: dave; erin\nCc: frank\nSubject: Hi\n", sent);
             Assert.EndsWith("\n\nSome text", sent);
-            Assert.Equal(new List<string> { "dave", "erin" }, credentialList);
-            using (frmCreateNew next = new frmCreateNew(manager, ref credentialList))
+            Assert.Equal(new List<string> { "dave", "erin" }, recipientList);
+            using (frmCreateNew next = new frmCreateNew(manager, ref recipientList))
             {
                 Assert.Equal(2, Get<ComboBox>(next, "cmbTo").Items.Count);
             }
