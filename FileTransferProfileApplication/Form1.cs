@@ -488,12 +488,12 @@ namespace FileTransferProfileApplication
                 if (e.Error == null)
                 {
                     MessageBox.Show("Asynchronous Delete Folder Operation Completed. " + Environment.NewLine + "Folder Name:" + e.RemoteFolderPath, "FileTransferProfile Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    string rootFolder = e.RemoteFolderPath;
+                    string parentFolder = e.RemoteFolderPath;
                     // Strips the last segment to show the parent, so \Pics\Old becomes \Pics. The
                     // path must contain a backslash. Otherwise LastIndexOf gives -1 and Substring
                     // throws, after the success message has already been shown.
-                    rootFolder = rootFolder.Substring(0, rootFolder.LastIndexOf("\\"));
-                    txtCurrentDirectory.Text = rootFolder;
+                    parentFolder = parentFolder.Substring(0, parentFolder.LastIndexOf("\\"));
+                    txtCurrentDirectory.Text = parentFolder;
                     return;
                 }
                 else
@@ -514,9 +514,9 @@ namespace FileTransferProfileApplication
                 // directory text in the same way and restores the flag.
                 if (e.Error == null)
                 {
-                    string rootFolder = e.RemoteFolderPath;
-                    rootFolder = rootFolder.Substring(0, rootFolder.LastIndexOf("\\"));
-                    txtCurrentDirectory.Text = rootFolder;
+                    string parentFolder = e.RemoteFolderPath;
+                    parentFolder = parentFolder.Substring(0, parentFolder.LastIndexOf("\\"));
+                    txtCurrentDirectory.Text = parentFolder;
                 }
                 else
                 {
