@@ -1093,16 +1093,16 @@ namespace FileTransferProfileApplication
         /// <summary>
         /// Get & Parse Folder listing as provided by remote device.
         /// </summary>
-        /// <param name="Path">Folder path whose listing need to be done.</param>
-        private void GetFolderListing(string Path)
+        /// <param name="folderPath">Folder path whose listing need to be done.</param>
+        private void GetFolderListing(string folderPath)
         {
             try
             {
                 //Get Xml Document containing folder listing.
-                XmlDocument folderListing = ftpManager1.GetFolderListing(Path);
+                XmlDocument folderListing = ftpManager1.GetFolderListing(folderPath);
 
                 //Show the current folder.
-                txtCurrentDirectory.Text = Path;
+                txtCurrentDirectory.Text = folderPath;
                 // The directory text changes only after the listing call returned, so a failed
                 // listing keeps the previous value. A null listing still changes the text but adds
                 // no children.
@@ -1130,8 +1130,8 @@ namespace FileTransferProfileApplication
                                     TreeNode fileNode = new TreeNode(attrName.Value);
                                     fileNode.Tag = "file";
                                     // Children go under selectedNode, not under a node looked up
-                                    // from Path. Callers must set selectedNode to the node whose
-                                    // path they pass.
+                                    // from folderPath. Callers must set selectedNode to the node
+                                    // whose path they pass.
                                     selectedNode.Nodes.Add(fileNode);
                                 }
                             }
