@@ -1156,17 +1156,17 @@ namespace FileTransferProfileApplication
                                     // already has the same text. Files are added first, so a
                                     // folder named like a file in the same listing is not shown.
                                     // Files themselves are not checked for duplicates.
-                                    bool flag = false;
+                                    bool alreadyListed = false;
                                     foreach (TreeNode fNode in selectedNode.Nodes)
                                     {
                                         if (fNode.Text == folderNode.Text)
                                         {
-                                            flag = true;
+                                            alreadyListed = true;
                                             break;
                                         }
                                     }
 
-                                    if (!flag)
+                                    if (!alreadyListed)
                                     {
                                         selectedNode.Nodes.Add(folderNode);
                                     }
