@@ -298,7 +298,7 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
                 byte[] nonceBytes = objectExchangeSecurityModel.ResponseData.Nonce;
                 // The nonce check comes after the digest and user id have been written, but those
                 // bytes only reach the table once every check has passed.
-                if ((nonceBytes == null) || (nonceBytes.Length != 16))
+                if ((nonceBytes == null) || (nonceBytes.Length != NONCE_LENGTH))
                 {
                     throw new InvalidDataException(
                         ObjectExchangeResources.Error_InvalidNonce);
