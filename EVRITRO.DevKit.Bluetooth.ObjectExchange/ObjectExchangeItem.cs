@@ -807,10 +807,9 @@ namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
 
                         if (parsed)
                         {
-                            byte[] data = new byte[length];
-                            data = dataReader.ReadBytes(length);
                             // A repeated header code in one packet throws from Hashtable.Add.
-                            this.headers.Add((ObjectExchangeHeaderType)code, data);
+                            this.headers.Add(
+                                (ObjectExchangeHeaderType)code, dataReader.ReadBytes(length));
                         }
                         else
                         {
