@@ -1,9 +1,5 @@
 using System;
 
-using EVRITRO.DevKit.Bluetooth.ObjectExchange;
-
-using EVRITRO.DevKit.Bluetooth.ObjectExchange.Resources;
-
 namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
 {
     /// <summary>
