@@ -3,7 +3,7 @@ using System;
 namespace EVRITRO.DevKit.Bluetooth.ObjectExchange
 {
     /// <summary>
-    /// Provides a collcation of header codes that indicate the type of header 
+    /// Provides a collection of header codes that indicate the type of header 
     /// and how the value is encoded.
     /// </summary>
     public enum ObjectExchangeHeaderType : byte
