@@ -248,7 +248,7 @@ namespace PictureAcquisitionApplication
             this.chkbxTargetLocation.TabIndex = 1;
             this.chkbxTargetLocation.Text = "Target Location";
             this.chkbxTargetLocation.UseVisualStyleBackColor = true;
-            this.chkbxTargetLocation.CheckedChanged += new System.EventHandler(this.chkbxCustomFilenameTemplate_CheckedChanged);
+            this.chkbxTargetLocation.CheckedChanged += new System.EventHandler(this.chkbxTargetLocation_CheckedChanged);
             // 
             // rdbtnDeviceItems
             // 

@@ -475,7 +475,7 @@ namespace PictureAcquisitionApplication
         /// Handles the Target Location checkbox; the folder box is enabled only while that checkbox
         /// is checked.
         /// </summary>
-        private void chkbxCustomFilenameTemplate_CheckedChanged(object sender, EventArgs e)
+        private void chkbxTargetLocation_CheckedChanged(object sender, EventArgs e)
         {
             if (chkbxTargetLocation.Checked)
                 tbxTargetLocation.Enabled = true;
