@@ -15,7 +15,7 @@ namespace PictureAcquisitionApplication
         /// The parameterless constructor leaves this null, so listing, deleting and importing all
         /// depend on the two-argument constructor.
         /// </summary>
-        private PictureAcquisitionManager pictureAquisitionManager;
+        private PictureAcquisitionManager pictureAcquisitionManager;
         private string deviceIdNew = string.Empty;
         #region Canstructor
         /// <summary>
@@ -38,7 +38,7 @@ namespace PictureAcquisitionApplication
         public DeviceItemsDetails(PictureAcquisitionManager manager, string deviceId)
         {
             deviceIdNew = deviceId;
-            pictureAquisitionManager = manager;
+            pictureAcquisitionManager = manager;
             // InitializeComponent must run before GetDeviceItemsDetails because it creates
             // dgViewItemName, which the load fills.
             InitializeComponent();
@@ -59,7 +59,7 @@ namespace PictureAcquisitionApplication
             try
             {
                 List<string> itemList = new List<string>();
-                itemList = pictureAquisitionManager.GetDeviceItems(deviceIdNew);
+                itemList = pictureAcquisitionManager.GetDeviceItems(deviceIdNew);
                 foreach (string item in itemList)
                 {
                     // Rows are appended, never replaced, so a reload must clear the grid first, as
@@ -100,7 +100,7 @@ namespace PictureAcquisitionApplication
                     // Column 0 is the grid's only column and holds the name added when the list
                     // was loaded.
                     itemNeedToDelete = selectedRow.Cells[0].Value.ToString();
-                    pictureAquisitionManager.DeleteItem(itemNeedToDelete, deviceIdNew);
+                    pictureAcquisitionManager.DeleteItem(itemNeedToDelete, deviceIdNew);
                     // A row is removed only after DeleteItem returns. If one delete throws, that
                     // row and the rest stay listed, while rows already deleted stay removed.
                     dgViewItemName.Rows.Remove(selectedRow);
@@ -131,14 +131,14 @@ namespace PictureAcquisitionApplication
             try
             {
                 DataGridViewSelectedRowCollection itemSelected = dgViewItemName.SelectedRows;
-                List<string> aquisitionItemList = new List<string>();
+                List<string> acquisitionItemList = new List<string>();
                 string itemName;
-                foreach (DataGridViewRow selectedtItem in itemSelected)
+                foreach (DataGridViewRow selectedItem in itemSelected)
                 {
-                    itemName = selectedtItem.Cells[0].Value.ToString();
+                    itemName = selectedItem.Cells[0].Value.ToString();
                     // With no rows selected the list stays empty and is still passed on once a
                     // folder is chosen.
-                    aquisitionItemList.Add(itemName);
+                    acquisitionItemList.Add(itemName);
                 }
                 using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
                 {
@@ -149,7 +149,7 @@ namespace PictureAcquisitionApplication
                     {
                         // A trailing separator is added to the chosen folder, e.g. C:\Pictures becomes
                         // C:\Pictures\.
-                        pictureAquisitionManager.AcquireItems(deviceIdNew, aquisitionItemList, folderBrowserDialog.SelectedPath + @"\");
+                        pictureAcquisitionManager.AcquireItems(deviceIdNew, acquisitionItemList, folderBrowserDialog.SelectedPath + @"\");
                     }
                 }
             }

@@ -11,7 +11,7 @@ namespace PictureAcquisitionApplication
         /// <summary>
         /// Instance for PictureAcquisitionManager
         /// </summary>
-        private PictureAcquisitionManager pictureAquisitionManager;
+        private PictureAcquisitionManager pictureAcquisitionManager;
         /// <summary>
         /// Device id
         /// </summary>
@@ -46,7 +46,7 @@ namespace PictureAcquisitionApplication
         public DeviceItemsDetailsInThumbnails(PictureAcquisitionManager manager,string deviceId)
         {
             deviceIdNew = deviceId; 
-            pictureAquisitionManager = manager;
+            pictureAcquisitionManager = manager;
             // Must come after the fields are set and before loading, because the panel that
             // receives the thumbnails is created here.
             InitializeComponent();
@@ -67,7 +67,7 @@ namespace PictureAcquisitionApplication
                 Cursor.Current = Cursors.WaitCursor;
 
                 //Get device items images.
-                deviceItems = pictureAquisitionManager.GetThumbnails(deviceIdNew);
+                deviceItems = pictureAcquisitionManager.GetThumbnails(deviceIdNew);
 
 
                 RenderingThumbNails();
@@ -250,7 +250,7 @@ namespace PictureAcquisitionApplication
                     {
                         //Delete the device items.
                         string photoName = lstLabel[lstValues[selectedValues]].Text;
-                        pictureAquisitionManager.DeleteItem(photoName, deviceIdNew);
+                        pictureAcquisitionManager.DeleteItem(photoName, deviceIdNew);
                     }
                 }
                 finally
@@ -370,7 +370,7 @@ namespace PictureAcquisitionApplication
                         //Set the cursor as wait cursor
                         Cursor.Current = Cursors.WaitCursor;
                         //To acquire and save the items.
-                        pictureAquisitionManager.AcquireItems(deviceIdNew,lstString, folderbrowseDialog.SelectedPath+"\\");
+                        pictureAcquisitionManager.AcquireItems(deviceIdNew,lstString, folderbrowseDialog.SelectedPath+"\\");
                     
                         //Set Cursor as default cursor.
                         Cursor.Current = Cursors.Default;
