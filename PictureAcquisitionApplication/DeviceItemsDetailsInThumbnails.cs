@@ -188,7 +188,7 @@ namespace PictureAcquisitionApplication
                     ////to display checkbox
                     lstCheckBox[iImage].Location = new Point(345, 58 + (iImage / 2) * 130);
 
-                    // The controls are added again because DeletePictureDataFromListBoxex removed
+                    // The controls are added again because DeletePictureDataFromLists removed
                     // every one of them from the panel.
                     pnlDeviceItemInThumbNails.Controls.Add(lstPictureBox[iImage]);
                     pnlDeviceItemInThumbNails.Controls.Add(lstLabel[iImage]);
@@ -259,7 +259,7 @@ namespace PictureAcquisitionApplication
                     lstValuesRemaining.Sort();
 
                     //Remove selected device items
-                    DeletePictureDataFromListBoxex(lstValuesRemaining);
+                    DeletePictureDataFromLists(lstValuesRemaining);
                     // This must follow the list swap so that it lays out only the surviving controls.
                     RenderingThumbNailsFromPictureBox();
                 }
@@ -290,18 +290,18 @@ namespace PictureAcquisitionApplication
         /// <summary>
         /// This method will remove selected items from list.
         /// </summary>
-        private void DeletePictureDataFromListBoxex(List<int> remainingPhotos)
+        private void DeletePictureDataFromLists(List<int> remainingPhotos)
         {
             // The new lists are filled from indices into the old lists, so they must be built
             // before the old lists are replaced.
             List<PictureBox> newListOfPictureBoxes = new List<PictureBox>();
-            List<Label> newListOfLabes = new List<Label>();
+            List<Label> newListOfLabels = new List<Label>();
             List<CheckBox> newListOfCheckBoxes = new List<CheckBox>();
 
             foreach (int count in remainingPhotos)
             {
                 newListOfPictureBoxes.Add(lstPictureBox[count]);
-                newListOfLabes.Add(lstLabel[count]);
+                newListOfLabels.Add(lstLabel[count]);
                 newListOfCheckBoxes.Add(lstCheckBox[count]);
             }
             int i = 0;
@@ -327,7 +327,7 @@ namespace PictureAcquisitionApplication
             // From here on, the three lists hold only the survivors, still parallel and in their
             // original order.
             lstPictureBox = newListOfPictureBoxes;
-            lstLabel = newListOfLabes;
+            lstLabel = newListOfLabels;
             lstCheckBox = newListOfCheckBoxes;
 
         }
@@ -344,7 +344,7 @@ namespace PictureAcquisitionApplication
                 int selectedItemCount = 0;
                 int selectedValues = 0;
                 List<int> lstValues = new List<int>();
-                List<string> lstString = new List<string>();
+                List<string> lstItemNames = new List<string>();
                 //Added to check which checkbox selected and notselected;
                 for (selectedItemCount = 0; selectedItemCount < lstCheckBox.Count; selectedItemCount++)
                 {
@@ -356,7 +356,7 @@ namespace PictureAcquisitionApplication
                 for (selectedValues = 0; selectedValues < lstValues.Count; selectedValues++)
                 {
                     // The item names are the label texts, which come from each image's Tag.
-                    lstString.Add(lstLabel[lstValues[selectedValues]].Text);
+                    lstItemNames.Add(lstLabel[lstValues[selectedValues]].Text);
                 }
                 
                 using (FolderBrowserDialog folderbrowseDialog = new FolderBrowserDialog())
@@ -370,7 +370,7 @@ namespace PictureAcquisitionApplication
                         //Set the cursor as wait cursor
                         Cursor.Current = Cursors.WaitCursor;
                         //To acquire and save the items.
-                        pictureAcquisitionManager.AcquireItems(deviceIdNew,lstString, folderbrowseDialog.SelectedPath+"\\");
+                        pictureAcquisitionManager.AcquireItems(deviceIdNew,lstItemNames, folderbrowseDialog.SelectedPath+"\\");
                     
                         //Set Cursor as default cursor.
                         Cursor.Current = Cursors.Default;
