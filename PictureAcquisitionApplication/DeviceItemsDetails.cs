@@ -58,8 +58,7 @@ namespace PictureAcquisitionApplication
         {
             try
             {
-                List<string> itemList = new List<string>();
-                itemList = pictureAcquisitionManager.GetDeviceItems(deviceIdNew);
+                List<string> itemList = pictureAcquisitionManager.GetDeviceItems(deviceIdNew);
                 foreach (string item in itemList)
                 {
                     // Rows are appended, never replaced, so a reload must clear the grid first, as

@@ -7,7 +7,7 @@ namespace PictureAcquisitionApplication
 {
     public partial class FrmPictureAcquisition : Form
     {
-        // PictureAcquisitionManagerIns object
+        // PictureAcquisitionManager object
         PictureAcquisitionManager pictureAcquisitionManager = new PictureAcquisitionManager();
 
         // DeviceInfo Object
@@ -343,7 +343,7 @@ namespace PictureAcquisitionApplication
                     {
                        deviceInfo= pictureAcquisitionManager.GetSelectedDevice();
 
-                        using (DeviceItemsDetails form = new DeviceItemsDetails(pictureAcquisitionManager, deviceInfo.Id.ToString()))
+                        using (DeviceItemsDetails form = new DeviceItemsDetails(pictureAcquisitionManager, deviceInfo.Id))
                         {
                             form.ShowDialog();
                         }
@@ -385,7 +385,7 @@ namespace PictureAcquisitionApplication
                     {
                         deviceInfo = pictureAcquisitionManager.GetSelectedDevice();
 
-                        using (DeviceItemsDetailsInThumbnails form = new DeviceItemsDetailsInThumbnails(pictureAcquisitionManager, deviceInfo.Id.ToString()))
+                        using (DeviceItemsDetailsInThumbnails form = new DeviceItemsDetailsInThumbnails(pictureAcquisitionManager, deviceInfo.Id))
                         {
                             form.ShowDialog();
                         }
@@ -480,7 +480,7 @@ namespace PictureAcquisitionApplication
             if (chkbxTargetLocation.Checked)
                 tbxTargetLocation.Enabled = true;
             else
-                tbxTargetLocation.Enabled = false; ;
+                tbxTargetLocation.Enabled = false;
         }
      
         #endregion
